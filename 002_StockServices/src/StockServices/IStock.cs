@@ -1,0 +1,17 @@
+using System.ServiceModel;
+
+namespace StockServices
+{
+    [ServiceContract]
+    public interface IStock
+    {
+        [OperationContract]
+        string GetData(int value);
+
+        [OperationContract]
+        StockData GetStockData();
+
+    }
+
+
+}
