@@ -4,7 +4,7 @@ using Microsoft.VisualStudio.TestTools.UnitTesting;
 using System.Web.Mvc;
 using WcfUnity;
 using WcfUnity.Controllers;
-using WcfUnity.StockService;
+using StockServices;
 using Moq;
 
 namespace WcfUnity.Tests.Controllers
