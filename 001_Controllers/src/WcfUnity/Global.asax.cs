@@ -15,10 +15,19 @@ namespace WcfUnity
 
             ChannelFactory<IStock> factory = new ChannelFactory<IStock>("*");
             IUnityContainer container = new UnityContainer();
-            container.RegisterFactory<IStock>(c => factory.CreateChannel());
+            container.RegisterFactory<IStock>(c => HttpContext.Current.Items["stock"] = factory.CreateChannel());
             DependencyResolver.SetResolver(
                 t => container.IsRegistered(t) || !t.IsAbstract ? container.Resolve(t) : null,
                 t => container.ResolveAll(t));
+        }
+
+        protected void Application_EndRequest()
+        {
+            IClientChannel channel = Context.Items["stock"] as IClientChannel;
+            if (channel != null)
+            {
+                channel.Close();
+            }
         }
     }
 }
